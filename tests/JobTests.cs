@@ -1,0 +1,44 @@
+using System;
+using System.Security.Principal;
+using System.Web;
+using System.Web.Mvc;
+using NRemedy.MVC;
+using Xunit;
+
+public class JobTests
+{
+    class Http : HttpContextBase
+    {
+        public override IPrincipal User { get; set; }
+    }
+
+    class Home : Controller { }
+
+    static ARProxy<object> ProxyFor(string name)
+    {
+        var home = new Home();
+        home.ControllerContext = new ControllerContext(new Http { User = new GenericPrincipal(new GenericIdentity(name), null) }, new System.Web.Routing.RouteData(), home);
+        return home.GetARProxy<object>();
+    }
+
+    [Fact]
+    public void AddKeepsLoggedInContextByName()
+    {
+        var context = new ARLoginContext("ar", "alice", "pw");
+        ARLoginContexts.Add("alice", context);
+        Assert.Same(context, ARLoginContexts.GetByUserName("alice"));
+        Assert.Equal("alice", context.ServerInstance.User);
+        Assert.Null(ARLoginContexts.GetByUserName("nobody"));
+        Assert.ThrowsAny<Exception>(() => ARLoginContexts.Add("x", new ARLoginContext("ar", "", "pw")));
+        Assert.Null(ARLoginContexts.GetByUserName("x"));
+    }
+
+    [Fact]
+    public void GetARProxyGivesRequestUsersContext()
+    {
+        var context = new ARLoginContext("ar", "bob", "pw");
+        ARLoginContexts.Add("bob", context);
+        Assert.Same(context, ProxyFor("bob").Context);
+        Assert.Throws<NullReferenceException>(() => ProxyFor("carol"));
+    }
+}
