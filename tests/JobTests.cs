@@ -17,7 +17,7 @@ public class JobTests
     static ARProxy<object> ProxyFor(string name)
     {
         var home = new Home();
-        home.ControllerContext = new ControllerContext(new Http { User = new GenericPrincipal(new GenericIdentity(name), null) }, new System.Web.Routing.RouteData(), home);
+        home.ControllerContext = new ControllerContext { HttpContext = new Http { User = new GenericPrincipal(new GenericIdentity(name), null) } };
         return home.GetARProxy<object>();
     }
 
@@ -36,9 +36,9 @@ public class JobTests
     [Fact]
     public void GetARProxyGivesRequestUsersContext()
     {
-        var context = new ARLoginContext("ar", "bob", "pw");
-        ARLoginContexts.Add("bob", context);
-        Assert.Same(context, ProxyFor("bob").Context);
+        var context = new ARLoginContext("ar", "alice", "pw");
+        ARLoginContexts.Add("alice", context);
+        Assert.Same(context, ProxyFor("alice").Context);
         Assert.Throws<NullReferenceException>(() => ProxyFor("carol"));
     }
 }

@@ -23,10 +23,11 @@ namespace NRemedy.MVC
         public static ARLoginContext GetByUserName(string Name)
         {
             if (items == null) return null;
-            if (items.ContainsKey(Name))
-            {
-                return items[Name];
-            }
+            lock (syncRoot)
+                if (items.ContainsKey(Name))
+                {
+                    return items[Name];
+                }
             return null;
             
         }
@@ -44,7 +45,7 @@ namespace NRemedy.MVC
                     items = new Dictionary<string, ARLoginContext>();
                 }
                 context.Login();
-                items.Add(name, context);
+                items[name] = context;
             }
         }
     }
