@@ -16,9 +16,7 @@ public class JobTests
 
     static ARProxy<object> ProxyFor(string name)
     {
-        var home = new Home();
-        home.ControllerContext = new ControllerContext { HttpContext = new Http { User = new GenericPrincipal(new GenericIdentity(name), null) } };
-        return home.GetARProxy<object>();
+        return new Home { ControllerContext = new ControllerContext { HttpContext = new Http { User = new GenericPrincipal(new GenericIdentity(name), null) } } }.GetARProxy<object>();
     }
 
     [Fact]
